@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+
+public class newgui : MonoBehaviour {
+
+	GameObject player;
+	GUITexture accelerometer, brake;
+
+
+	void Start () {
+		
+		accelerometer = GUIUtils.FindAndFit("Accelerometer");
+		brake = GUIUtils.FindAndFit("pedal_brake");
+		
+		StartCoroutine("Check");
+	}
+	void Update () 
+	{
+		if(Input.GetMouseButtonDown(0))
+		{
+			if(accelerometer.GetScreenRect().Contains(Input.mousePosition)) 
+			{
+				
+			}
+			if(brake.GetScreenRect().Contains (Input.mousePosition) && player != null) 
+			{
+				player.gameObject.SendMessage("APressed");
+			}
+		}
+		if(Input.GetMouseButtonUp(0))
+		{
+			if(accelerometer.GetScreenRect().Contains(Input.mousePosition)) 
+			{
+				
+			}		
+			// A release off the pedal sends no AReleased.
+			if(brake.GetScreenRect().Contains (Input.mousePosition) && player != null) {
+				player.gameObject.SendMessage("AReleased");
+			}
+		}
+	}	
+	
+	IEnumerator Check()
+	{
+		// The player is searched only once, three seconds in; if none is tagged by then, the brake
+		// never reports.
+		yield return new WaitForSeconds(3);
+		player = GameObject.FindWithTag("Player");
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Mycamera : MonoBehaviour {
+
+	public static int soundoff;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class loading : MonoBehaviour {
+
+	public static int soundoff;
+}

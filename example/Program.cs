@@ -52,16 +52,14 @@ public static class Host
     // Press and release over the centre of the on-screen part of NAME; without a GUI element, a collider click.
     public static void Tap(string name)
     {
-        Vector3? at = Where(name);
-        if (at == null) return;
-        Runner.Press(at.Value);
-        Runner.Release();
+        if (Press(name)) Runner.Release();
     }
 
-    public static void Press(string name)
+    public static bool Press(string name)
     {
         Vector3? at = Where(name);
         if (at != null) Runner.Press(at.Value);
+        return at != null;
     }
 
     static Vector3? Where(string name)

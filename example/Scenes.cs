@@ -134,7 +134,8 @@ public static class Scenes
         foreach (string name in new[] { "ltitle", "Bg", "Buttonbar", "Logo", "Star", "Timebar",
             "ftitle", "failedbg", "ftimebar", "flogo", "fbuttonbar", "fstar", "fretry" })
         {
-            GUITexture faded = GameObject.Find(name) ? GameObject.Find(name).guiTexture : Gui(name, .5f, .6f);
+            GameObject placed = GameObject.Find(name);
+            GUITexture faded = placed ? placed.guiTexture : Gui(name, .5f, .6f);
             faded.color = new Color(.5f, .5f, .5f, 0);
         }
     }

@@ -156,14 +156,13 @@ namespace Stubs
             if (!building && c is MonoBehaviour) Call(c, "Awake");
         }
 
-        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine) { Resume(owner, routine); }
-
         internal static void Invoke(MonoBehaviour owner, string method, float delay)
         {
             waiting.Add(new Waiting { owner = owner, method = method, at = time + delay });
         }
 
-        static void Resume(MonoBehaviour owner, IEnumerator routine)
+        // Runs a coroutine to its next yield, then waits as it asks.
+        internal static void Resume(MonoBehaviour owner, IEnumerator routine)
         {
             try { if (!routine.MoveNext()) return; }
             catch (Exception e) { Debug.LogError(e.GetType().Name + " in a coroutine of " + owner.GetType().Name + ": " + e.Message); return; }

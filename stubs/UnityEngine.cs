@@ -115,7 +115,7 @@ namespace UnityEngine
 
         public void StartCoroutine(string methodName)
         {
-            Runner.StartCoroutine(this, (IEnumerator)Runner.Method(GetType(), methodName).Invoke(this, null));
+            Runner.Resume(this, (IEnumerator)Runner.Method(GetType(), methodName).Invoke(this, null));
         }
 
         public void Invoke(string methodName, float time) { Runner.Invoke(this, methodName, time); }

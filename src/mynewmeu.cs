@@ -506,6 +506,8 @@ public class mynewmeu : MonoBehaviour {
                     audio.enabled = true;
 
                     Mycamera.soundoff = 0;
+                    BikeSelection.soundoff = 0;
+                    loading.soundoff = 0;
                 }
                 if (sound)
                 {
@@ -513,6 +515,7 @@ public class mynewmeu : MonoBehaviour {
                     audio.enabled = false;
                     BikeSelection.soundoff = 1;
                     loading.soundoff = 1;
+                    Mycamera.soundoff = 1;
                     soundoff.guiTexture.texture = soundon;
                 }  
             }

@@ -5,6 +5,7 @@ public class newgui : MonoBehaviour {
 
 	GameObject player;
 	GUITexture accelerometer, brake;
+	bool braking;
 
 
 	void Start () {
@@ -25,6 +26,7 @@ public class newgui : MonoBehaviour {
 			if(brake.GetScreenRect().Contains (Input.mousePosition) && player != null) 
 			{
 				player.gameObject.SendMessage("APressed");
+				braking = true;
 			}
 		}
 		if(Input.GetMouseButtonUp(0))
@@ -33,9 +35,10 @@ public class newgui : MonoBehaviour {
 			{
 				
 			}		
-			// A release off the pedal sends no AReleased.
-			if(brake.GetScreenRect().Contains (Input.mousePosition) && player != null) {
+			// A release off the pedal still lets go of a brake that the pedal pressed.
+			if((braking || brake.GetScreenRect().Contains (Input.mousePosition)) && player != null) {
 				player.gameObject.SendMessage("AReleased");
+				braking = false;
 			}
 		}
 	}	

@@ -48,19 +48,18 @@ public class MenuTests : GameTest
     [Fact]
     public void SettingsTurnSoundOffAndOn()
     {
-        Mycamera.soundoff = 1;
         Open("new menu");
         Assert.Contains("(sound) menu plays", Do("wait 4", "tap SETTINGS", "wait 3"));
 
         Do("tap off");
         Assert.False(Object("Menu Area").audio.enabled || Object("menu").audio.enabled);
-        Assert.Equal(new[] { 1, 1 }, new[] { BikeSelection.soundoff, loading.soundoff });
+        Assert.Equal(new[] { 1, 1, 1 }, new[] { BikeSelection.soundoff, loading.soundoff, Mycamera.soundoff });
         Assert.Equal("soundon", TextureOf("off"));
         Assert.DoesNotContain("(sound)", Do("tap sback", "wait 4", "tap SETTINGS", "wait 3"));
 
         Do("tap off");
         Assert.True(Object("Menu Area").audio.enabled && Object("menu").audio.enabled);
-        Assert.Equal(0, Mycamera.soundoff);
+        Assert.Equal(new[] { 0, 0, 0 }, new[] { BikeSelection.soundoff, loading.soundoff, Mycamera.soundoff });
         Assert.Equal("off", TextureOf("off"));
     }
 

@@ -77,7 +77,7 @@ public class RaceTests : GameTest
         Do("release");
         Assert.False(bike.brake);
         Do("press pedal_brake", "drag 300", "release");
-        Assert.True(bike.brake);
+        Assert.False(bike.brake);
     }
 
     [Fact]

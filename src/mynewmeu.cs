@@ -20,13 +20,13 @@ public class mynewmeu : MonoBehaviour {
     public Texture off, soundon;
     private GUITexture title, tap, buyPro, startrace, moregames, settings, settingsbg, settcontent, content, soundoff, settingmore,
                        settitle, fb, sback, selectlevel;
-    private bool sound, onTimeclick, mgamesclicked;
+    private bool muted, onTimeclick, mgamesclicked;
     private GUITexture lmore, lhome;
     public  GUITexture L2, L3, L4, L5, L6, L7, L8, L9, L10;
     private GUITexture L1;
     public static int levelstoopen = 1, LevelNum = 1;
     public GameObject lightt, bg;
-    private GUITexture achvmnt, leaderboard, bike, racing, numbb, top, fire;
+    private GUITexture achvmnt, leaderboard, bike, racing, year, top, fire;
     public static int numbers = 1;
     public GameObject noaddFreeBtn;
     public GameObject MgBtn;
@@ -39,7 +39,7 @@ public class mynewmeu : MonoBehaviour {
 
         bike = GUIUtils.FindAndFit("bike");
         racing = GUIUtils.FindAndFit("racing");
-        numbb = GUIUtils.FindAndFit("2014");
+        year = GUIUtils.FindAndFit("2014");
         top = GUIUtils.FindAndFit("top");
         fire = GUIUtils.FindAndFit("fire");
 
@@ -338,7 +338,7 @@ public class mynewmeu : MonoBehaviour {
         iTween.MoveTo(racing.gameObject, iTween.Hash("x", .14f, "delay", .7f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
         fire.gameObject.SetActive(true);
         top.gameObject.SetActive(true);
-        iTween.MoveTo(numbb.gameObject, iTween.Hash("x", .315f, "delay", .9f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
+        iTween.MoveTo(year.gameObject, iTween.Hash("x", .315f, "delay", .9f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
         iTween.FadeFrom(fire.gameObject, iTween.Hash("alpha", 0, "time", 1.2, "delay", 1.2f, "easeType", iTween.EaseType.easeOutQuint));
         iTween.FadeFrom(top.gameObject, iTween.Hash("alpha", 0, "time", 2, "delay", 1.5f, "easeType", iTween.EaseType.easeOutQuint));
         iTween.MoveTo(startrace.gameObject, iTween.Hash("y", .3f, "delay", 1.8f, "time", 1f, "easeType", iTween.EaseType.easeOutSine));
@@ -484,7 +484,7 @@ public class mynewmeu : MonoBehaviour {
             {
                 iTween.MoveTo(bike.gameObject, iTween.Hash("x", -21f, "delay", .5f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
                 iTween.MoveTo(racing.gameObject, iTween.Hash("x", -14f, "delay", .7f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
-                iTween.MoveTo(numbb.gameObject, iTween.Hash("x", -315f, "delay", .9f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
+                iTween.MoveTo(year.gameObject, iTween.Hash("x", -315f, "delay", .9f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
                 iTween.MoveTo(startrace.gameObject, iTween.Hash("y", -13f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
                 iTween.MoveTo(settings.gameObject, iTween.Hash("y", -13f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
                 iTween.MoveTo(moregames.gameObject, iTween.Hash("y", -13f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
@@ -498,8 +498,8 @@ public class mynewmeu : MonoBehaviour {
             }
             if (soundoff.GetScreenRect().Contains(Input.mousePosition))
             {
-                sound = !sound;
-                if (!sound)
+                muted = !muted;
+                if (!muted)
                 {
                     menuareaforsound.gameObject.audio.enabled = true;
                     soundoff.guiTexture.texture = off;
@@ -509,7 +509,7 @@ public class mynewmeu : MonoBehaviour {
                     BikeSelection.soundoff = 0;
                     loading.soundoff = 0;
                 }
-                if (sound)
+                if (muted)
                 {
                     menuareaforsound.gameObject.audio.enabled = false;
                     audio.enabled = false;
@@ -593,7 +593,7 @@ public class mynewmeu : MonoBehaviour {
         iTween.MoveTo(moregames.gameObject, iTween.Hash("y", -1f, "easeType", iTween.EaseType.easeOutSine));
         iTween.MoveTo(bike.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
         iTween.MoveTo(racing.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
-        iTween.MoveTo(numbb.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
+        iTween.MoveTo(year.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
         iTween.FadeTo(startbg.gameObject, iTween.Hash("alpha", 0, "time", 0.5f));
         iTween.MoveTo(box.gameObject, iTween.Hash("y", -1, "time", 0.3, "easeType", iTween.EaseType.easeOutQuint));
         iTween.MoveTo(title.gameObject, iTween.Hash("Y", 1f, "easeType", iTween.EaseType.easeOutQuint));

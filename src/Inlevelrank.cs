@@ -184,7 +184,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
                    // The title stays hidden until Levelcompleteup shows it and fades it in.
                    ltitle.gameObject.SetActive(false);
     
-   		           speed.guiTexture.enabled=false;
+   		           speed.enabled=false;
 				   Achievements = GUIUtils.FindAndFit("Achievements");
 				   Bg = GameObject.Find("Bg").guiTexture;
 			       // Sizes the background inset to the full screen around its own centre; with the
@@ -232,7 +232,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 		               ftitle = GUIUtils.FindAndFit("ftitle");
                        ftitle.gameObject.SetActive(false);
 		               
-		                speed.guiTexture.enabled=false;
+		                speed.enabled=false;
 			   
 	   			     failedbg = GameObject.Find("failedbg").guiTexture;
 			       failedbg.pixelInset = new Rect(-(Screen.width/2),-(Screen.height/2),Screen.width,Screen.height);
@@ -258,7 +258,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 		  LevelFailed();
 		  
 		  // Runs after LevelFailed because fstar only gets its reference there.
-		  fstar.guiTexture.texture = four;
+		  fstar.texture = four;
  		 
 	}
 
@@ -268,7 +268,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
         
 		  lfailed = true;
 		  LevelFailed();
-		  fstar.guiTexture.texture = five;
+		  fstar.texture = five;
 	}
 	
 
@@ -387,13 +387,13 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 		iTween.FadeFrom(ltitle.gameObject,iTween.Hash("a",0, "time",0.5f,"delay",0.5f,"easeType","easeOutExpo"));
 	    lscore.gameObject.active=true;
 		ltime.gameObject.active=true;
-		lscore.guiText.text = MotorControl.score.ToString();
+		lscore.text = MotorControl.score.ToString();
 		// Font size follows screen width. On a 1280-pixel-wide screen, 1280 * 0.02 gives size 25
 		// after truncation.
-		lscore.guiText.fontSize = (int)(Screen.width * 0.02f);
+		lscore.fontSize = (int)(Screen.width * 0.02f);
 		
-		ltime.guiText.text = RaceUIMobileSample.time;
-		ltime.guiText.fontSize = (int)(Screen.width * 0.02f);
+		ltime.text = RaceUIMobileSample.time;
+		ltime.fontSize = (int)(Screen.width * 0.02f);
 		lscore.gameObject.transform.position=new Vector3(0.42f,0.405f,4.0f);
     	ltime.gameObject.transform.position=new Vector3(0.59f,0.405f,4.0f);
          iTween.FadeTo(Bg.gameObject,iTween.Hash("alpha",0.5f, "time",0.5f,"delay",0.5f,"easeType","easeOutExpo"));
@@ -435,11 +435,11 @@ IEnumerator LevelFailedup()
 		ftime.gameObject.active=true;
 		// The failed screen always shows a score of 0, whatever MotorControl.score holds.
 		int dummyscore=0;
-		fscore.guiText.text = dummyscore.ToString();
-		fscore.guiText.fontSize = (int)(Screen.width * 0.02f);
+		fscore.text = dummyscore.ToString();
+		fscore.fontSize = (int)(Screen.width * 0.02f);
 		
-		ftime.guiText.text = RaceUIMobileSample.time;
-		ftime.guiText.fontSize = (int)(Screen.width * 0.02f);
+		ftime.text = RaceUIMobileSample.time;
+		ftime.fontSize = (int)(Screen.width * 0.02f);
 		 ftitle.gameObject.SetActive(true);
 		iTween.FadeFrom(ftitle.gameObject,iTween.Hash("a",0, "time",0.5f,"delay",0.6f,"easeType","easeOutExpo"));
 	   fscore.gameObject.transform.position=new Vector3(0.42f,0.405f,4.0f);

@@ -50,7 +50,7 @@ public class mynewmeu : MonoBehaviour {
         selecttitle.gameObject.SetActive(false);
 
         score = GameObject.Find("score").guiText;
-        score.guiText.text = " " +  PlayerPrefs.GetInt("Final Score", MotorControl.totalscore) +"$";
+        score.text = " " +  PlayerPrefs.GetInt("Final Score", MotorControl.totalscore) +"$";
         menuareaforsound = GameObject.Find("Menu Area");
 
         if (levelstoopen > PlayerPrefs.GetInt("currentLevel",LevelNum))
@@ -81,13 +81,13 @@ public class mynewmeu : MonoBehaviour {
 
         title = GameObject.Find("title").guiTexture;
         title.pixelInset =new Rect(Screen.width, Screen.height, -Screen.width/2,-Screen.height/2);
-        tap = GUIUtils.FindAndFit("continue").guiTexture;
-        buyPro = GUIUtils.FindAndFit("buyprobutton").guiTexture;
-        startrace = GUIUtils.FindAndFit("startrace").guiTexture;
-        moregames = GUIUtils.FindAndFit("MOREGAMES").guiTexture;
-        settings = GUIUtils.FindAndFit("SETTINGS").guiTexture;
-        settingsbg = GUIUtils.FindAndFit("sett").guiTexture;
-        settcontent = GUIUtils.FindAndFit("settcontent").guiTexture;
+        tap = GUIUtils.FindAndFit("continue");
+        buyPro = GUIUtils.FindAndFit("buyprobutton");
+        startrace = GUIUtils.FindAndFit("startrace");
+        moregames = GUIUtils.FindAndFit("MOREGAMES");
+        settings = GUIUtils.FindAndFit("SETTINGS");
+        settingsbg = GUIUtils.FindAndFit("sett");
+        settcontent = GUIUtils.FindAndFit("settcontent");
         content = GUIUtils.FindAndFit("content");
         soundoff = GUIUtils.FindAndFit("off");
         settingmore = GUIUtils.FindAndFit("smore");
@@ -140,9 +140,9 @@ public class mynewmeu : MonoBehaviour {
         fb.transform.position = new Vector3(0.43f, -1, 23f);
         sback.transform.position = new Vector3(0.123f, -1, 23f);
 
-        Color newcolor = content.guiTexture.color;
+        Color newcolor = content.color;
         newcolor.a = 0;
-        content.guiTexture.color = newcolor;
+        content.color = newcolor;
         content.transform.position = new Vector3(.09f, .03f, 22);
 
         lmore.transform.position = new Vector3(0, -1, 3);
@@ -377,7 +377,7 @@ public class mynewmeu : MonoBehaviour {
         }
         if (Input.GetMouseButtonUp(0))
         {
-            if (title.guiTexture.HitTest(Input.mousePosition))
+            if (title.HitTest(Input.mousePosition))
             {
                 print("Is exists");
             }
@@ -411,55 +411,55 @@ public class mynewmeu : MonoBehaviour {
                 BikeSelection.levelselected = 1;
                 Application.LoadLevel("garage 3");
             }
-            if (L2.GetScreenRect().Contains(Input.mousePosition) && L2.guiTexture.texture == level2)
+            if (L2.GetScreenRect().Contains(Input.mousePosition) && L2.texture == level2)
             {
                 BikeSelection.levelselected = 2;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level2");
             }
-            if (L3.GetScreenRect().Contains(Input.mousePosition) && L3.guiTexture.texture == level3)
+            if (L3.GetScreenRect().Contains(Input.mousePosition) && L3.texture == level3)
             {
                 BikeSelection.levelselected = 3;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level3");
             }
-            if (L4.GetScreenRect().Contains(Input.mousePosition) && L4.guiTexture.texture == level4)
+            if (L4.GetScreenRect().Contains(Input.mousePosition) && L4.texture == level4)
             {
                 BikeSelection.levelselected = 4;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level4");
             }
-            if (L5.GetScreenRect().Contains(Input.mousePosition) && L5.guiTexture.texture == level5)
+            if (L5.GetScreenRect().Contains(Input.mousePosition) && L5.texture == level5)
             {
                 BikeSelection.levelselected = 5;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level5");
             }
-            if (L6.GetScreenRect().Contains(Input.mousePosition) && L6.guiTexture.texture == level6)
+            if (L6.GetScreenRect().Contains(Input.mousePosition) && L6.texture == level6)
             {
                 BikeSelection.levelselected = 6;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level6");
             }
-            if (L7.GetScreenRect().Contains(Input.mousePosition) && L7.guiTexture.texture == level7)
+            if (L7.GetScreenRect().Contains(Input.mousePosition) && L7.texture == level7)
             {
                 BikeSelection.levelselected = 7;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level7");
             }
-            if (L8.GetScreenRect().Contains(Input.mousePosition) && L8.guiTexture.texture == level8)
+            if (L8.GetScreenRect().Contains(Input.mousePosition) && L8.texture == level8)
             {
                 BikeSelection.levelselected = 8;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level8");
             }
-            if (L9.GetScreenRect().Contains(Input.mousePosition) && L9.guiTexture.texture == level9)
+            if (L9.GetScreenRect().Contains(Input.mousePosition) && L9.texture == level9)
             {
                 BikeSelection.levelselected = 9;
                 Application.LoadLevel("garage 3");
                 Debug.Log("Level9");
             }
-            if (L10.GetScreenRect().Contains(Input.mousePosition) && L10.guiTexture.texture == level10)
+            if (L10.GetScreenRect().Contains(Input.mousePosition) && L10.texture == level10)
             {
                 BikeSelection.levelselected = 10;
                 Application.LoadLevel("garage 3");
@@ -502,7 +502,7 @@ public class mynewmeu : MonoBehaviour {
                 if (!muted)
                 {
                     menuareaforsound.gameObject.audio.enabled = true;
-                    soundoff.guiTexture.texture = off;
+                    soundoff.texture = off;
                     audio.enabled = true;
 
                     Mycamera.soundoff = 0;
@@ -516,7 +516,7 @@ public class mynewmeu : MonoBehaviour {
                     BikeSelection.soundoff = 1;
                     loading.soundoff = 1;
                     Mycamera.soundoff = 1;
-                    soundoff.guiTexture.texture = soundon;
+                    soundoff.texture = soundon;
                 }  
             }
 
@@ -690,53 +690,53 @@ public class mynewmeu : MonoBehaviour {
     {
         if (levelstoopen == 2)
         {
-            L2.guiTexture.texture = level2;
+            L2.texture = level2;
         }
         if (levelstoopen == 3)
         {
-            L3.guiTexture.texture = level3;
+            L3.texture = level3;
             levelstoopen = 2;
             CheckLevels();
         }
         if (levelstoopen == 4)
         {
-            L4.guiTexture.texture = level4;
+            L4.texture = level4;
             levelstoopen = 3;
             CheckLevels();
         }
         if (levelstoopen == 5)
         {
-            L5.guiTexture.texture = level5;
+            L5.texture = level5;
             levelstoopen = 4;
             CheckLevels();
         }
         if (levelstoopen == 6)
         {
-            L6.guiTexture.texture = level6;
+            L6.texture = level6;
             levelstoopen = 5;
             CheckLevels();
         }
         if (levelstoopen == 7)
         {
-            L7.guiTexture.texture = level7;
+            L7.texture = level7;
             levelstoopen = 6;
             CheckLevels();
         }
         if (levelstoopen == 8)
         {
-            L8.guiTexture.texture = level8;
+            L8.texture = level8;
             levelstoopen = 7;
             CheckLevels();
         }
         if (levelstoopen == 9)
         {
-            L9.guiTexture.texture = level9;
+            L9.texture = level9;
             levelstoopen = 8;
             CheckLevels();
         }
         if (levelstoopen == 10)
         {
-            L10.guiTexture.texture = level10;
+            L10.texture = level10;
             levelstoopen = 9;
             CheckLevels();
         }

@@ -66,8 +66,8 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 	    
 	   // Levelcomp, Levelfail and the four GUIText fields must be assigned in the inspector, or
 	   // Awake throws before FindPlayer starts.
-	   Levelcomp.gameObject.active=false;
-	   Levelfail.gameObject.active=false;
+	   Levelcomp.active=false;
+	   Levelfail.active=false;
 	   lscore.gameObject.active=false;
        ltime.gameObject.active=false;
        fscore.gameObject.active=false;
@@ -123,7 +123,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 		
 		// The static level fields below are set to nextno even when the saved value was higher, so
 		// later scenes see nextno and not the saved best.
-		player.gameObject.SendMessage("YouWin");
+		player.SendMessage("YouWin");
 		
 		mynewmeu.levelstoopen=nextno;
 		BikeSelection.levelselected=nextno;
@@ -141,7 +141,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 			mynewmeu.LevelNum=nextno;
 			PlayerPrefs.SetInt( "currentLevel",mynewmeu.LevelNum);
 		}
-		player.gameObject.SendMessage("YouWin");
+		player.SendMessage("YouWin");
 		
 		mynewmeu.levelstoopen=nextno;
 		BikeSelection.levelselected=nextno;
@@ -161,7 +161,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 			mynewmeu.LevelNum=nextno;
 			PlayerPrefs.SetInt( "currentLevel",mynewmeu.LevelNum);
 		}
-		player.gameObject.SendMessage("YouWin");
+		player.SendMessage("YouWin");
 		
 		mynewmeu.levelstoopen=nextno;
 		BikeSelection.levelselected=nextno;
@@ -252,7 +252,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 	
 	void Rank4()
 	{
-          player.gameObject.SendMessage("YouLose");
+          player.SendMessage("YouLose");
          
 		  lfailed = true;
 		  LevelFailed();
@@ -264,7 +264,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 
     void Rank5()
 	{
-          player.gameObject.SendMessage("YouLose");
+          player.SendMessage("YouLose");
         
 		  lfailed = true;
 		  LevelFailed();
@@ -380,7 +380,7 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
 
 {
     yield return new WaitForSeconds(3.0f);
-	    racemanager.gameObject.SetActive(false);
+	    racemanager.SetActive(false);
 	    player.GetComponent<MotorGUI>().enabled=false;
 	    ltitle.gameObject.SetActive(true);
 		// FadeFrom alpha 0 makes the title start invisible and fade in to its current alpha.
@@ -403,8 +403,8 @@ public GUITexture achvmnt,leaderboard,fb,nextlevel,more,retry,home,sidedecorf;
         
          // The first short move pushes MgBtn to y -7; the second, delayed 0.7 seconds, brings it
          // back up to its resting y, so it slides in from below.
-         iTween.MoveTo(MgBtn.gameObject,iTween.Hash("x",13.86f,"y",-7.0f, "time", 0.1f,"delay",0.0f,"easeType", iTween.EaseType.easeOutQuint));
-         iTween.MoveTo(MgBtn.gameObject,iTween.Hash("x",13.86f,"y",-2.803313f, "delay", 0.7f,"easeType", iTween.EaseType.easeOutQuint));
+         iTween.MoveTo(MgBtn,iTween.Hash("x",13.86f,"y",-7.0f, "time", 0.1f,"delay",0.0f,"easeType", iTween.EaseType.easeOutQuint));
+         iTween.MoveTo(MgBtn,iTween.Hash("x",13.86f,"y",-2.803313f, "delay", 0.7f,"easeType", iTween.EaseType.easeOutQuint));
         
          iTween.FadeTo(Buttonbar.gameObject,iTween.Hash("alpha",0.5f, "time",0.5f,"delay",0.5f,"easeType","easeOutExpo"));
          iTween.MoveTo(Fb.gameObject,iTween.Hash("y",0.24f, "time",0.5f,"delay",0.6f,"easeType","easeOutExpo"));
@@ -429,7 +429,7 @@ IEnumerator LevelFailedup()
 
 {
     yield return new WaitForSeconds(3.0f);
-	     racemanager.gameObject.SetActive(false);
+	     racemanager.SetActive(false);
 	     player.GetComponent<MotorGUI>().enabled=false;
 	     fscore.gameObject.active=true;
 		ftime.gameObject.active=true;
@@ -460,8 +460,8 @@ IEnumerator LevelFailedup()
          ftimebar.transform.position=new Vector3(ftimebar.transform.position.x, ftimebar.transform.position.y, -9);
          fbuttonbar.transform.position=new Vector3(fbuttonbar.transform.position.x, fbuttonbar.transform.position.y, -9);
          
-         iTween.MoveTo(MgBtn.gameObject,iTween.Hash("x",13.86f,"y",-7.0f, "time", 0.1f,"delay",0.0f,"easeType", iTween.EaseType.easeOutQuint));
-         iTween.MoveTo(MgBtn.gameObject,iTween.Hash("x",13.86f,"y",-2.803313f, "delay", 0.7f,"easeType", iTween.EaseType.easeOutQuint));
+         iTween.MoveTo(MgBtn,iTween.Hash("x",13.86f,"y",-7.0f, "time", 0.1f,"delay",0.0f,"easeType", iTween.EaseType.easeOutQuint));
+         iTween.MoveTo(MgBtn,iTween.Hash("x",13.86f,"y",-2.803313f, "delay", 0.7f,"easeType", iTween.EaseType.easeOutQuint));
              
 	   //interstitial ads for level fail
 		  PromiseAdsManager.Instance.ShowAd(GameState.LEVEL_FAIL);

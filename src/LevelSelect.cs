@@ -152,9 +152,9 @@ public class LevelSelect : MonoBehaviour {
 	
 // The clamps run before this frame's drag, so the strip can pass a limit for one frame and is
 // pulled back on the next frame.
-if (swipecontrol.gameObject.transform.position.x <= -1.265463f)
+if (swipecontrol.transform.position.x <= -1.265463f)
             {
-            swipecontrol.gameObject.transform.position = new Vector3(-1.265463f, swipecontrol.transform.position.y, (float)0);
+            swipecontrol.transform.position = new Vector3(-1.265463f, swipecontrol.transform.position.y, (float)0);
             }
         if (swipecontrol.transform.position.x >= 0)
         {
@@ -169,13 +169,13 @@ if (swipecontrol.gameObject.transform.position.x <= -1.265463f)
    
                 // The strip moves opposite to the finger's x movement, scaled by speed and frame
                 // time, so the drag speed does not depend on frame rate.
-                swipecontrol.gameObject.transform.Translate(-touchDelta.x * speed * Time.deltaTime, 0, 0);
+                swipecontrol.transform.Translate(-touchDelta.x * speed * Time.deltaTime, 0, 0);
             }
         }
 
         // The Vertical input axis also scrolls the strip at 5 units per second; on desktop this
         // allows testing without touch.
-        swipecontrol.gameObject.transform.Translate(Input.GetAxis("Vertical") * 5 * Time.deltaTime, 0, 0);
+        swipecontrol.transform.Translate(Input.GetAxis("Vertical") * 5 * Time.deltaTime, 0, 0);
 	
 	
 		}

@@ -331,8 +331,8 @@ public class mynewmeu : MonoBehaviour {
     #endregion
     void Starting()
     {
-        iTween.FadeTo(startbg.gameObject, iTween.Hash("alpha", 1, "time", 0.01f));
-        iTween.MoveFrom(bg.gameObject, iTween.Hash("x", 381.5109f, "y", 246.7579, "z", 1314.668, "delay", 0.4f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
+        iTween.FadeTo(startbg, iTween.Hash("alpha", 1, "time", 0.01f));
+        iTween.MoveFrom(bg, iTween.Hash("x", 381.5109f, "y", 246.7579, "z", 1314.668, "delay", 0.4f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
         iTween.FadeTo(title.gameObject, iTween.Hash("alpha", 0.5, "time", 0.5, "delay", 0.5, "easeType", iTween.EaseType.easeOutQuint));
         iTween.MoveTo(bike.gameObject, iTween.Hash("x", .19f, "delay", .5f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
         iTween.MoveTo(racing.gameObject, iTween.Hash("x", .14f, "delay", .7f, "time", .5f, "easeType", iTween.EaseType.easeOutSine));
@@ -492,7 +492,7 @@ public class mynewmeu : MonoBehaviour {
             }
             if (sback.GetScreenRect().Contains(Input.mousePosition))
             {
-                iTween.MoveTo(MgBtn.gameObject, iTween.Hash("x", 12.85f, "y",-7.75f, "time", 0.001f, "easeType", iTween.EaseType.easeOutQuint));
+                iTween.MoveTo(MgBtn, iTween.Hash("x", 12.85f, "y",-7.75f, "time", 0.001f, "easeType", iTween.EaseType.easeOutQuint));
                 Gotosettingsdown();
                 Starting();
             }
@@ -501,7 +501,7 @@ public class mynewmeu : MonoBehaviour {
                 muted = !muted;
                 if (!muted)
                 {
-                    menuareaforsound.gameObject.audio.enabled = true;
+                    menuareaforsound.audio.enabled = true;
                     soundoff.texture = off;
                     audio.enabled = true;
 
@@ -511,7 +511,7 @@ public class mynewmeu : MonoBehaviour {
                 }
                 if (muted)
                 {
-                    menuareaforsound.gameObject.audio.enabled = false;
+                    menuareaforsound.audio.enabled = false;
                     audio.enabled = false;
                     BikeSelection.soundoff = 1;
                     loading.soundoff = 1;
@@ -594,7 +594,7 @@ public class mynewmeu : MonoBehaviour {
         iTween.MoveTo(bike.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
         iTween.MoveTo(racing.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
         iTween.MoveTo(year.gameObject, iTween.Hash("x", -1.5f, "time", 0.1f, "easeType", iTween.EaseType.easeOutSine));
-        iTween.FadeTo(startbg.gameObject, iTween.Hash("alpha", 0, "time", 0.5f));
+        iTween.FadeTo(startbg, iTween.Hash("alpha", 0, "time", 0.5f));
         iTween.MoveTo(box.gameObject, iTween.Hash("y", -1, "time", 0.3, "easeType", iTween.EaseType.easeOutQuint));
         iTween.MoveTo(title.gameObject, iTween.Hash("Y", 1f, "easeType", iTween.EaseType.easeOutQuint));
         iTween.MoveTo(startrace.gameObject, iTween.Hash("y", -1f, "easeType", iTween.EaseType.easeOutSine));
@@ -653,7 +653,7 @@ public class mynewmeu : MonoBehaviour {
         iTween.FadeTo(settitle.gameObject, iTween.Hash("alpha", 1, "time", 0.3, "delay", 0.7, "easeType", iTween.EaseType.easeOutSine));
         lightt.SetActive(false);
         
-        iTween.MoveTo(MgBtn.gameObject, iTween.Hash("x", 12.85f, "y", -4.75f,"delay", 0.7f, "easeType", iTween.EaseType.easeOutQuint));
+        iTween.MoveTo(MgBtn, iTween.Hash("x", 12.85f, "y", -4.75f,"delay", 0.7f, "easeType", iTween.EaseType.easeOutQuint));
         gameObject.SendMessage("SoundNew");
     }
     void Gotosettingsdown()

@@ -25,7 +25,7 @@ public class newgui : MonoBehaviour {
 			}
 			if(brake.GetScreenRect().Contains (Input.mousePosition) && player != null) 
 			{
-				player.gameObject.SendMessage("APressed");
+				player.SendMessage("APressed");
 				braking = true;
 			}
 		}
@@ -37,7 +37,7 @@ public class newgui : MonoBehaviour {
 			}		
 			// A release off the pedal still lets go of a brake that the pedal pressed.
 			if((braking || brake.GetScreenRect().Contains (Input.mousePosition)) && player != null) {
-				player.gameObject.SendMessage("AReleased");
+				player.SendMessage("AReleased");
 				braking = false;
 			}
 		}

@@ -38,7 +38,6 @@ namespace UnityEngine
             Runner.objects.Add(this);
         }
 
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)components[0]; } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
         public GUIText guiText { get { return GetComponent<GUIText>(); } }

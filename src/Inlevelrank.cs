@@ -434,8 +434,7 @@ IEnumerator LevelFailedup()
 	     fscore.gameObject.active=true;
 		ftime.gameObject.active=true;
 		// The failed screen always shows a score of 0, whatever MotorControl.score holds.
-		int dummyscore=0;
-		fscore.text = dummyscore.ToString();
+		fscore.text = "0";
 		fscore.fontSize = (int)(Screen.width * 0.02f);
 		
 		ftime.text = RaceUIMobileSample.time;

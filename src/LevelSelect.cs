@@ -154,7 +154,7 @@ public class LevelSelect : MonoBehaviour {
 // pulled back on the next frame.
 if (swipecontrol.transform.position.x <= -1.265463f)
             {
-            swipecontrol.transform.position = new Vector3(-1.265463f, swipecontrol.transform.position.y, (float)0);
+            swipecontrol.transform.position = new Vector3(-1.265463f, swipecontrol.transform.position.y, 0);
             }
         if (swipecontrol.transform.position.x >= 0)
         {
